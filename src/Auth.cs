@@ -1,0 +1,11 @@
+namespace FacilProxy
+{
+    using System;
+
+    public class Auth
+    {
+        public string userName;
+        public string password;
+        public string group;
+    }
+}
