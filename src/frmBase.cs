@@ -34,6 +34,7 @@ namespace FacilProxy
             this.label4.Size = new Size(0x2b, 13);
             this.label4.TabIndex = 0;
             this.label4.Text = "label4";
+            base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(0x1b7, 0x158);
             base.Controls.Add(this.panel1);
             base.FormBorderStyle = FormBorderStyle.FixedDialog;
