@@ -203,22 +203,25 @@ namespace FacilProxy
                     // The search uses the address and port already stored in ClassData, not the
                     // text typed on the server tab. New server settings only take effect here
                     // after saving.
-                    DirectorySearcher searcher = new DirectorySearcher(new DirectoryEntry("LDAP://" + ClassData.ldapAD + ":" + ClassData.portAD)) {
+                    using (DirectoryEntry entry = new DirectoryEntry("LDAP://" + ClassData.ldapAD + ":" + ClassData.portAD))
+                    using (DirectorySearcher searcher = new DirectorySearcher(entry) {
                         Filter = "(&(objectClass=user))",
                         PropertiesToLoad = { "samaccountname" }
-                    };
-                    SearchResultCollection resultCollection = searcher.FindAll();
-                    if (resultCollection != null)
+                    })
+                    using (SearchResultCollection resultCollection = searcher.FindAll())
                     {
-                        this.cboUsuarioAD.Items.Clear();
-                        this.cboUsuarioAD.Sorted = true;
-                        foreach (SearchResult result in resultCollection)
+                        if (resultCollection != null)
                         {
-                            this.cboUsuarioAD.Items.Add((string) result.Properties["samaccountname"][0]);
+                            this.cboUsuarioAD.Items.Clear();
+                            this.cboUsuarioAD.Sorted = true;
+                            foreach (SearchResult result in resultCollection)
+                            {
+                                this.cboUsuarioAD.Items.Add((string) result.Properties["samaccountname"][0]);
+                            }
+                            // This throws when no user was found. Any failure here, including an
+                            // unreachable server, is swallowed and leaves the list as it was.
+                            this.cboUsuarioAD.SelectedIndex = 0;
                         }
-                        // This throws when no user was found. Any failure here, including an
-                        // unreachable server, is swallowed and leaves the list as it was.
-                        this.cboUsuarioAD.SelectedIndex = 0;
                     }
                 }
                 catch (Exception)
