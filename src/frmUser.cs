@@ -76,7 +76,7 @@ namespace FacilProxy
             try
             {
                 // These indexes follow the order of the items in comboBox1 and must match the
-                // reverse mapping in frmLog_Load. If no index matches, the previous mode is kept.
+                // reverse mapping in frmUser_Load. If no index matches, the previous mode is kept.
                 if (this.comboBox1.SelectedIndex == 0)
                 {
                     ClassData.authenticationStart = "false";
@@ -235,7 +235,7 @@ namespace FacilProxy
             }
         }
 
-        private void frmLog_Load(object sender, EventArgs e)
+        private void frmUser_Load(object sender, EventArgs e)
         {
             this.textBox1.Text = ClassUtil.getXml(ClassData.msgFormAuth);
             this.txtFormAuthLogon.Text = ClassUtil.getXml(ClassData.msgFormAuthLogon);
@@ -583,7 +583,7 @@ namespace FacilProxy
             base.Controls.Add(this.button3);
             base.Controls.Add(this.button2);
             base.Name = "frmUser";
-            base.Load += new EventHandler(this.frmLog_Load);
+            base.Load += new EventHandler(this.frmUser_Load);
             base.Controls.SetChildIndex(this.button2, 0);
             base.Controls.SetChildIndex(this.button3, 0);
             base.Controls.SetChildIndex(base.panel1, 0);
