@@ -1,7 +1,6 @@
 namespace FacilProxy
 {
     using System;
-    using System.Collections;
     using System.ComponentModel;
     using System.DirectoryServices;
     using System.Drawing;
@@ -199,7 +198,6 @@ namespace FacilProxy
                 this.cboUsuarioAD.Visible = true;
                 try
                 {
-                    ArrayList array = new ArrayList();
                     // The search uses the address and port already stored in ClassData, not the
                     // text typed on the server tab. New server settings only take effect here
                     // after saving.
