@@ -107,9 +107,9 @@ namespace FacilProxy
                     // Each entry is "name;password;group". Semicolons are stripped from every
                     // field when an entry is added here, so the split yields exactly three parts.
                     // Directory users have an empty middle part.
-                    auth.userName = this.listBox1.Items[j].ToString().Split(new char[] { ';' })[0].ToString();
-                    auth.password = this.listBox1.Items[j].ToString().Split(new char[] { ';' })[1].ToString();
-                    auth.group = this.listBox1.Items[j].ToString().Split(new char[] { ';' })[2].ToString();
+                    auth.userName = this.listBox1.Items[j].ToString().Split(new char[] { ';' })[0];
+                    auth.password = this.listBox1.Items[j].ToString().Split(new char[] { ';' })[1];
+                    auth.group = this.listBox1.Items[j].ToString().Split(new char[] { ';' })[2];
                     ClassData.listUsers.Add(auth);
                 }
                 ClassData.updateData();
