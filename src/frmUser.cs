@@ -62,7 +62,6 @@ namespace FacilProxy
             ClassUtil.language(this.label9, "MSG57");
             ClassUtil.language(this.label10, "MSG58");
             ClassUtil.language(this.label13, "MSG8");
-            ClassUtil.language(this.label13, "MSG8");
             ClassUtil.language(this.button4, "MSG3");
             ClassUtil.language(this.button5, "MSG4");
             ClassUtil.language(this.tabPage3, "MSG59");
